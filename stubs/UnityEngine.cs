@@ -25,11 +25,8 @@ namespace UnityEngine
 
     public class RequireComponentAttribute : System.Attribute
     {
-        public readonly System.Type requiredComponent;
-
         public RequireComponentAttribute(System.Type requiredComponent)
         {
-            this.requiredComponent = requiredComponent;
         }
     }
 
